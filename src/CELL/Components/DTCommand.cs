@@ -1,0 +1,25 @@
+namespace TORRORIX.Base.CELL.Components
+{
+    public class DTCommand : AbstractCommand
+    {
+        /// <summary>
+        /// The base gets null, so the name stays null. The first part becomes the verb and the rest
+        /// become parameters.
+        /// </summary>
+        public DTCommand(string[] settings)
+            : base(null)
+        {
+            if (settings.Length > 0)
+            {
+                this.VerbName = settings[0];
+                for (int i = 1; i < settings.Length; i++)
+                {
+                    this.Parameters.Add(settings[i]);
+                }
+            }
+            
+            // Runs for summary runs and when the document opens.
+            this.AllowExecType = CommandExecType.Summary | CommandExecType.AutoExecOnOpen;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace TORRORIX.Base.CELL.Components
+{
+    public class SBElement : AbstractElement
+    {
+        public SBElement(string[] settings)
+            : base(settings)
+        {
+            // The name is split on dashes to build the command's verb and parameters.
+            string[] sets = this.Name.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+            this.Command = new SBCommand(sets);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using TORRORIX.Base.CELL.Components;
+using MYLog;
+
+namespace TORRORIX.Base.Config
+{
+    /// <summary>
+    /// Icon size choice, small or large.
+    /// </summary>
+    public enum IconStyle
+    {
+        Small,
+        Large,
+    }
+
+    
+}
