@@ -266,7 +266,7 @@ namespace TORRORIX.Base.CELL
                 SaveCellCommandSetToInc(sw);
                 SaveCellExampleSetToInc(sw);
                 sw.Flush();
-                return ms.GetBuffer();
+                return ms.ToArray();
             }
             finally
             {

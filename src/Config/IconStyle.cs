@@ -1,6 +1,3 @@
-using TORRORIX.Base.CELL.Components;
-using MYLog;
-
 namespace TORRORIX.Base.Config
 {
     /// <summary>

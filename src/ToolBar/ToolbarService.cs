@@ -3,7 +3,6 @@ using System.Timers;
 using TORRORIX.Base.Command;
 using TORRORIX.Base.StatusBar;
 using TORRORIX.Base.Utilities;
-using logcontrol;
 namespace TORRORIX.Base.ToolBar
 {
 	/// <summary>

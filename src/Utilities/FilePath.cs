@@ -98,6 +98,11 @@ namespace TORRORIX.Base.Utilities
             }
         }
 
+        public static string LogFile
+        {
+            get { return System.IO.Path.Combine(LogPath, "log.txt"); }
+        }
+
         public static string HelpPath
         {
             get

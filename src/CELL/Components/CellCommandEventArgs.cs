@@ -1,5 +1,7 @@
 namespace TORRORIX.Base.CELL.Components
 {
+    public delegate void CellCommandEventHandler(CellCommandEventArgs e);
+
 	/// <summary>
 	/// 格位指令触发事件
 	/// </summary>

@@ -59,6 +59,22 @@ namespace TORRORIX.Base.CELL.Components
 		/// <summary>
 		/// 鼠标右键点击
 		/// </summary>
-		MouseRightClick	= 2048
+		MouseRightClick	= 2048,
+		/// <summary>
+		/// 参与流水号排序
+		/// </summary>
+		OrderSerialNO	= 4096,
+		/// <summary>
+		/// 重新计算
+		/// </summary>
+		ReCalculate	= 8192,
+		/// <summary>
+		/// 单元格编辑结束后触发
+		/// </summary>
+		EditFinish	= 16384,
+		/// <summary>
+		/// 处理原始记录
+		/// </summary>
+		CreateRaw	= 32768
 	}
 }

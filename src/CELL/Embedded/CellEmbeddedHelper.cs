@@ -1,7 +1,5 @@
 using System;
 using TORRORIX.Base.CELL;
-using MYLOG;
-using MYLOG.MYLOGBP;
 
 
 namespace TORRORIX.Base.CELL.Embedded

@@ -103,8 +103,8 @@ namespace TORRORIX.Base.CELL.Embedded
         public void Exec(EmbeddedCommandEventArgs e)
         {
             // Handlers run only when every flag of the occasion is allowed. With
-            // FillBatch|MouseRightClick (0x0C), FillBatch 0x04 gives 0x0C & 0x04 = 0x04 and runs,
-            // while EditFinish 0x80 gives 0 and is skipped.
+            // FillBatch|MouseRightClick (0x820), FillBatch 0x20 gives 0x820 & 0x20 = 0x20 and runs,
+            // while EditFinish 0x4000 gives 0 and is skipped.
             if (OnExec != null
                 && (this.AllowExecType & e.CommandExecType) == e.CommandExecType)
             {

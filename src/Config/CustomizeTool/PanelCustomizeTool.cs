@@ -12,7 +12,7 @@ namespace TORRORIX.Base.Config.CustomizeTool
     /// Option page for the external tools list. The list box holds clones of the service's tools,
     /// so edits stay local until SaveOption copies them back with IsChanged set.
     /// </summary>
-    public class PanelCustomizeTool : AbstractOptionPanel
+    public partial class PanelCustomizeTool : AbstractOptionPanel
     {
         private System.Windows.Forms.ListBox lbxTools;
         private System.Windows.Forms.Label label1;
@@ -273,6 +273,11 @@ namespace TORRORIX.Base.Config.CustomizeTool
         /// </summary>
         private void txtValue_TextChanged(object sender, EventArgs e)
         {
+            if (lbxTools.SelectedIndex < 0)
+            {
+                return;
+            }
+
             lbxTools.BeginUpdate();
             try
             {
@@ -340,13 +345,13 @@ namespace TORRORIX.Base.Config.CustomizeTool
         }
 
         /// <summary>
-        /// Tries "新工具-1", "新工具-2" and so on, returning the first name for which Contains is false.
+        /// Tries "新工具-1", "新工具-2" and so on, returning the first name that no listed tool has.
         /// </summary>
         private string GenerateCommandName()
         {
             string strName = "新工具-";
             int index = 1;
-            while (lbxTools.Items.Contains(strName + index))
+            while (ContainsToolName(strName + index))
             {
                 index++;
             }
