@@ -78,7 +78,8 @@ namespace MYLog
 
             protected override void Append(LoggingEvent loggingEvent)
             {
-                window.AddMessage(RenderLoggingEvent(loggingEvent).TrimEnd());
+                string exception = loggingEvent.GetExceptionString();
+                window.AddMessage(RenderLoggingEvent(loggingEvent).TrimEnd() + (string.IsNullOrEmpty(exception) ? "" : " " + exception.TrimEnd()));
             }
         }
     }
