@@ -71,6 +71,7 @@ namespace TORRORIX.Base.Dialogs
             // 
             // lbxPages
             // 
+            this.lbxPages.Name = "lbxPages";
             this.lbxPages.FormattingEnabled = true;
             this.lbxPages.IntegralHeight = false;
             this.lbxPages.Location = new System.Drawing.Point(12, 12);
@@ -80,11 +81,13 @@ namespace TORRORIX.Base.Dialogs
             // 
             // pnlPage
             // 
+            this.pnlPage.Name = "pnlPage";
             this.pnlPage.Location = new System.Drawing.Point(140, 12);
             this.pnlPage.Size = new System.Drawing.Size(430, 320);
             // 
             // btnOK
             // 
+            this.btnOK.Name = "btnOK";
             this.btnOK.Location = new System.Drawing.Point(414, 342);
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.Text = "确定";
@@ -92,6 +95,7 @@ namespace TORRORIX.Base.Dialogs
             // 
             // btnCancel
             // 
+            this.btnCancel.Name = "btnCancel";
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(495, 342);
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
