@@ -16,6 +16,15 @@ namespace TORRORIX.Base.CELL.CellCommands
             if (settings.Length >= 2)
             {
                 string cmd = settings[1].ToLower();
+                switch (cmd)
+                {
+                    case "ds":
+                        command = new DSCommand(settings);
+                        break;
+                    case "fl":
+                        command = new FLCommand(settings);
+                        break;
+                }
             }
 
             return command;

@@ -19,6 +19,15 @@ namespace TORRORIX.Base.CELL.CellElements
                 if (splitEl.Length > 0)
                 {
                     string elType = splitEl[0];
+                    switch (elType)
+                    {
+                        case "pg":
+                            element = new PGElement(settings);
+                            break;
+                        case "sg":
+                            element = new SGElement(settings);
+                            break;
+                    }
                 }
             }
 
