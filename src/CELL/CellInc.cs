@@ -216,8 +216,8 @@ namespace TORRORIX.Base.CELL
         }
 
         public void LoadInc(string strIncFile) {
-            // Reads with the system ANSI code page, while the byte overload decodes UTF-8.
-            StreamReader sr = new StreamReader(strIncFile,Encoding.Default);
+            // Reads UTF-8, as SaveToInc writes and the byte overload decodes.
+            StreamReader sr = new StreamReader(strIncFile,Encoding.UTF8);
             //解析字符串
             string s = sr.ReadToEnd();
             sr.Close();
@@ -229,9 +229,9 @@ namespace TORRORIX.Base.CELL
             LoadIncString(s);
         }
         /// <summary>
-        /// Any exception while writing is swallowed and the file may be left partly written. The
-        /// writer is still closed. The trailing ";" line is written only here, and the loader skips
-        /// it.
+        /// Any exception while writing reaches the caller, and the file may be left partly written.
+        /// The writer is still closed. The trailing ";" line is written only here, and the loader
+        /// skips it.
         /// </summary>
         public void SaveToInc(String strIncFile) {
             StreamWriter sw = new StreamWriter(strIncFile);
@@ -242,9 +242,6 @@ namespace TORRORIX.Base.CELL
                 SaveCellCommandSetToInc(sw);
                 SaveCellExampleSetToInc(sw);
                 sw.WriteLine(";");
-            }
-            catch
-            {
             }
             finally {
                 sw.Close(); 

@@ -98,6 +98,8 @@ namespace TORRORIX.Base.Tests
             Assert.False(dt.HasCellSet);
             Assert.Null(ElementBuilder.CreateElement(inc.CellAtb, "hc", 1, 1, 0, null, out num));
 
+            inc.CellAtb.Add("oa-2", oa);
+            Assert.Throws<System.NullReferenceException>(() => inc.SaveToInc(Path.GetTempFileName()));
             oa.Command = CommandBuilder.CreateCommand(new[] { oa.Name, "OA", "x" }, "oa");
             Assert.Equal("<<OA-2>><<OA>><<x>>", oa.Command.ToString());
             Assert.IsType<PICommand>(CommandBuilder.CreateCommand(new[] { "PI", "1" }, "PI"));

@@ -44,7 +44,7 @@ namespace TORRORIX.Base.Tests
         }
 
         [Fact]
-        public void ExecRunsOnlyForAllowedTypesAndToStringDropsEmptyParameters()
+        public void ExecRunsOnlyForAllowedTypesAndToStringKeepsEmptyParameters()
         {
             EmbeddedCommandBase dt = CellEmbeddedHelper.BuildCommand("DT__5");
             int calls = 0;
@@ -53,7 +53,7 @@ namespace TORRORIX.Base.Tests
             dt.Exec(new EmbeddedCommandEventArgs(dt, 1, 2, 0, CommandExecType.EditFinish));
             dt.Exec(new EmbeddedCommandEventArgs(dt, 1, 2, 0, CommandExecType.FillBatch | CommandExecType.ReCalculate));
             Assert.Equal(1, calls);
-            Assert.Equal("DT_5", dt.ToString());
+            Assert.Equal("DT__5", dt.ToString());
         }
     }
 }

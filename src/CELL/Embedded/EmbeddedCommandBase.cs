@@ -76,9 +76,9 @@ namespace TORRORIX.Base.CELL.Embedded
             sb.Append(m_Name);
             foreach (var item in m_Parameters)
             {
-                // Empty parameters are dropped, so "A__B" prints as "A_B" and later parameters
-                // shift position if it is loaded again.
-                if (!string.IsNullOrEmpty(item))
+                // Empty parameters are kept, so "A__B" prints as "A__B" and each parameter keeps
+                // its position if it is loaded again.
+                if (item != null)
                 {
                     sb.Append(delimiter).Append(item);
                 }
