@@ -302,6 +302,11 @@ namespace TORRORIX.Base.Config
                         {
                             this.LocationHistory.Add(xmlIn.ReadElementContentAsString());
                         }
+                        else
+                        {
+                            // An unnamed node, such as a comment, is stepped over.
+                            xmlIn.Read();
+                        }
                     }
                     // Moves from that end tag on to ViewStyle.
                     MoveToNextElement(xmlIn);

@@ -16,6 +16,7 @@ namespace TORRORIX.Base.Config
         {
             OptionDialog dlg = new OptionDialog();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         /// <summary>

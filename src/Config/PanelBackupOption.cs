@@ -197,6 +197,7 @@ namespace TORRORIX.Base.Config
             {
                 txtBackupPath.Text = dialog.SelectedPath;
             }
+            dialog.Dispose();
         }
     }
 }

@@ -182,6 +182,24 @@ namespace TORRORIX.Base.Tests
             ToolStripItemCollection menu = MainForm.Instance.menuTools.DropDownItems;
             Assert.Equal(names, menu.Cast<ToolStripItem>().Take(names.Length).Select(i => i.Text));
             Assert.IsType<ToolStripSeparator>(menu[names.Length]);
+
+            dialog = OpenOptions(out pages);
+            pages.SelectedIndex = 4;
+            Find<Button>(dialog, "btnAdd").PerformClick();
+            Find<Button>(dialog, "btnOK").PerformClick();
+            Assert.Equal(count + 2, CustomizeToolService.Tools.Count);
+
+            dialog = OpenOptions(out pages);
+            pages.SelectedIndex = 4;
+            tools = Find<ListBox>(dialog, "lbxTools");
+            tools.SelectedIndex = 0;
+            while (tools.Items.Count > 0)
+            {
+                Find<Button>(dialog, "btnDel").PerformClick();
+            }
+            Find<TextBox>(dialog, "txtName").Text = "typed";
+            Find<Button>(dialog, "btnCancel").PerformClick();
+            Assert.Equal(count + 2, CustomizeToolService.Tools.Count);
         }
 
         [Fact]

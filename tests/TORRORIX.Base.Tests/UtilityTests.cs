@@ -36,6 +36,12 @@ namespace TORRORIX.Base.Tests
             Assert.Equal(2, loaded.FillMode);
             Assert.False(loaded.AllowMulitPage);
             Assert.Equal(new[] { "/p/one" }, loaded.LocationHistory);
+
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<LocationHistory>", "<LocationHistory><!-- recent -->"));
+            Configurations commented = new Configurations();
+            Assert.True(System.Threading.Tasks.Task.Run(() => commented.LoadFromXml(file)).Wait(5000));
+            Assert.Equal(new[] { "/p/one" }, commented.LocationHistory);
+            Assert.Equal(2, commented.FillMode);
         }
 
         [Fact]

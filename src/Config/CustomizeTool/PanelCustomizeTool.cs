@@ -342,6 +342,7 @@ namespace TORRORIX.Base.Config.CustomizeTool
             item.Name = GenerateCommandName();
             int index = lbxTools.Items.Add(item);
             lbxTools.SelectedIndex = index;
+            this.IsChanged = true;
         }
 
         /// <summary>
