@@ -22,8 +22,9 @@ namespace TORRORIX.Base.StatusBar
             MainForm.Instance.statusDateTime.Text = DateTime.Now.ToString();
             GetKeyboarkStatus();
 
-            // The Elapsed handler runs every 1000 ms on a thread-pool thread, not the UI thread,
-            // because SynchronizingObject is never set here.
+            // The Elapsed handler runs every 1000 ms on the UI thread, through the main form as
+            // SynchronizingObject.
+            timer.SynchronizingObject = MainForm.Instance;
             timer.Interval = 1000; //设置计时器事件间隔执行时间
             timer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
             timer.Start(); //启动定时器

@@ -235,6 +235,16 @@ namespace TORRORIX.Base.Tests
             Assert.Equal("完成", form.statusMsg.Text);
             Assert.Equal(0, StatusService.ProgressValue);
             Assert.Equal(Cursors.Default, form.Cursor);
+
+            form.statusDateTime.Text = "";
+            Thread.Sleep(1500);
+            Assert.Equal("", form.statusDateTime.Text);
+            for (int i = 0; i < 30 && form.statusDateTime.Text == ""; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            Assert.NotEqual("", form.statusDateTime.Text);
         }
 
         private class TestCommand : AbstractCommand
