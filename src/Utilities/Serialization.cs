@@ -23,8 +23,8 @@ namespace TORRORIX.Base.Utilities
             XmlSerializer xs = new XmlSerializer(typeof(T));
             MemoryStream stream = new MemoryStream();
 
-            // The bytes are written as gb2312, but they are read back below with Encoding.Default.
-            // The result is only right where the system code page is gb2312.
+            // The bytes are written as gb2312 and read back below with gb2312, whatever the system
+            // code page is.
             XmlTextWriter xmlWriter = new XmlTextWriter(stream, Encoding.GetEncoding("gb2312"));
 
             // A single empty namespace entry stops the xmlns:xsi and xmlns:xsd attributes from
@@ -33,7 +33,7 @@ namespace TORRORIX.Base.Utilities
 
             xs.Serialize(xmlWriter, obj, new XmlSerializerNamespaces(nsList)); //去掉命名空间
 
-            string stringData = System.Text.Encoding.Default.GetString(stream.GetBuffer());
+            string stringData = Encoding.GetEncoding("gb2312").GetString(stream.GetBuffer());
             stream.Dispose();
 
             // GetBuffer returns the whole backing array, with unused bytes after the data, so the
@@ -52,7 +52,8 @@ namespace TORRORIX.Base.Utilities
             obj = default(T);
 
             XmlSerializer xs = new XmlSerializer(typeof(T));
-            MemoryStream stream = new MemoryStream(Encoding.Default.GetBytes(xmlData));
+            // Encoded as gb2312, the encoding that SerializeToXmlString declares.
+            MemoryStream stream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(xmlData));
             XmlReaderSettings readerSettings = new XmlReaderSettings();
             // DTDs are refused and no resolver is set, so external entities are never fetched
             // while reading.

@@ -179,10 +179,11 @@ namespace TORRORIX.Base.Utilities
                 byte[] b = System.Text.Encoding.Unicode.GetBytes(new char[] { sb[i] }, 0, 1);
                 if (b.Length == 2)
                 {
-                    // A high byte of 0xFF marks the FFxx block. Adding 32 to the low byte and
+                    // A high byte of 0xFF with a low byte from 0x01 to 0x5E marks the full-width
+                    // forms of ASCII, U+FF01 to U+FF5E. Adding 32 to the low byte and
                     // clearing the high byte shifts the character by 0xFEE0, e.g. U+FF21 Ａ becomes
                     // U+0041 A. All other characters are left unchanged.
-                    if (b[1] == 255)
+                    if (b[1] == 255 && b[0] >= 0x01 && b[0] <= 0x5E)
                     {
                         b[0] = (byte)(b[0] + 32);
                         b[1] = 0;

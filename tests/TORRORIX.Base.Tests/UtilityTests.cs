@@ -75,20 +75,21 @@ namespace TORRORIX.Base.Tests
 
             Assert.Equal("90-01-50-98-3C-D2-4F-B0-D6-96-3F-7D-28-E1-7F-72", Utility.MD5Encrypt("abc"));
             Assert.Equal("ABC123中文", Utility.SBC2DBC("ＡＢＣ１２３中文"));
+            Assert.Equal("ｱ￥~", Utility.SBC2DBC("ｱ￥～"));
         }
 
         [Fact]
         public void SerializationRoundTrips()
         {
             CustomizeToolItem item = new CustomizeToolItem();
-            item.Name = "Calc";
+            item.Name = "计算器";
             item.Command = "calc.exe";
             string xml = Serialization.SerializeToXmlString(item);
             Assert.DoesNotContain("xmlns", xml);
             Assert.DoesNotContain("\0", xml);
             CustomizeToolItem copy;
             Serialization.DeserializeFromXmlString(xml, out copy);
-            Assert.Equal("Calc", copy.Name);
+            Assert.Equal("计算器", copy.Name);
             Assert.Equal("calc.exe", copy.Command);
         }
 
