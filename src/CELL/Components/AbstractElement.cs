@@ -64,9 +64,10 @@ namespace TORRORIX.Base.CELL.Components
             {
                 m_Name = settings[0];
                 // Row, column and sheet must be integer text, or int.Parse throws FormatException.
+                // A missing column or sheet stays 0.
                 this.Row = int.Parse(settings[1]);
-                this.Col = int.Parse(settings[2]);
-                this.Sheet = int.Parse(settings[3]);
+                this.Col = settings.Length >= 3 ? int.Parse(settings[2]) : 0;
+                this.Sheet = settings.Length >= 4 ? int.Parse(settings[3]) : 0;
                 if (settings.Length >= 5)
                 {
                     m_PropertyMask = settings[4];

@@ -103,9 +103,8 @@ namespace TORRORIX.Base.CELL.Embedded
 
             if (Parameters.Count >= 2)
             {
-                // int.Parse throws on empty or non-numeric text. Without a second parameter Min
-                // stays 0.
-                m_min = int.Parse(Parameters[1]);
+                // Empty or non-numeric text leaves Min 0, as does a missing second parameter.
+                int.TryParse(Parameters[1], out m_min);
             }
 
         }
