@@ -104,14 +104,18 @@ namespace TORRORIX.Base.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            g.FillRectangle(new SolidBrush(titleBackColor), 0, 0, 32, this.Height);
-            g.FillRectangle(new SolidBrush(this.BackColor), 32, 0, this.Width - 32, this.Height);
+            using (SolidBrush titleBack = new SolidBrush(titleBackColor), back = new SolidBrush(this.BackColor),
+                titleFore = new SolidBrush(titleForeColor), fore = new SolidBrush(this.ForeColor))
+            using (StringFormat vertical = new StringFormat(StringFormatFlags.DirectionVertical))
+            {
+                g.FillRectangle(titleBack, 0, 0, 32, this.Height);
+                g.FillRectangle(back, 32, 0, this.Width - 32, this.Height);
 
-            g.DrawString(strTitle, titlefont, new SolidBrush(titleForeColor), 6, 4,
-                new StringFormat(StringFormatFlags.DirectionVertical));
+                g.DrawString(strTitle, titlefont, titleFore, 6, 4, vertical);
 
-            drawrect = new Rectangle(42, 10, this.Width - 32 - 10, this.Height - 10);
-            g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), drawrect);
+                drawrect = new Rectangle(42, 10, this.Width - 32 - 10, this.Height - 10);
+                g.DrawString(this.Text, this.Font, fore, drawrect);
+            }
 
             //绘制边框
             frameRectangle = new Rectangle(0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
