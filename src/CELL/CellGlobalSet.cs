@@ -9,7 +9,7 @@ namespace TORRORIX.Base.CELL
         private string m_Name;
         private string m_SerialNumber;
         private string m_Category;
-        private string m_Stadard;
+        private string m_Standard;
         private string m_Cat1;
         private string m_Cat2;
         private string m_Cat3;
@@ -46,8 +46,8 @@ namespace TORRORIX.Base.CELL
         }
         public string Standard
         {
-            get { return m_Stadard; }
-            set { m_Stadard = value; }
+            get { return m_Standard; }
+            set { m_Standard = value; }
         }
         public string Cat1
         {

@@ -152,9 +152,9 @@ namespace TORRORIX.Base.Command
         #endregion
         #region 公共方法
         public virtual void Update(bool updateIcon) {
-            foreach (IStatusUpdate IUS in owners)
+            foreach (IStatusUpdate owner in owners)
             {
-                IUS.UpdateStatus(updateIcon);
+                owner.UpdateStatus(updateIcon);
             }
         }
 

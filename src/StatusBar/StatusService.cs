@@ -20,7 +20,7 @@ namespace TORRORIX.Base.StatusBar
 		{
             // 初始化状态栏		
             MainForm.Instance.statusDateTime.Text = DateTime.Now.ToString();
-            GetKeyboarkStatus();
+            GetKeyboardStatus();
 
             // The Elapsed handler runs every 1000 ms on the UI thread, through the main form as
             // SynchronizingObject.
@@ -37,10 +37,10 @@ namespace TORRORIX.Base.StatusBar
         private static void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             MainForm.Instance.statusDateTime.Text = DateTime.Now.ToString();
-            GetKeyboarkStatus();
+            GetKeyboardStatus();
         }
 
-		private static void GetKeyboarkStatus()
+		private static void GetKeyboardStatus()
 		{
 			// 显示键盘锁的状态
 			string sStatus;

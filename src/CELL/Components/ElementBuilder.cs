@@ -129,8 +129,8 @@ namespace TORRORIX.Base.CELL.Components
                     }
                     // Layout is name, row, column, sheet, mask 010 and an empty privilege name.
                     // The row comes before the column.
-                    string[] strTemp = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
-                    element = new OAElement(strTemp);
+                    string[] oaSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    element = new OAElement(oaSettings);
                     // OA and OB are marked as using a cell set, but PI and DT are not.
                     element.HasCellSet = true;     //设置属性
                     break;
@@ -141,8 +141,8 @@ namespace TORRORIX.Base.CELL.Components
                         num++;
                         key = "OB-" + num;
                     }
-                    string[] strTemp1 = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
-                    element = new OBElement(strTemp1);
+                    string[] obSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    element = new OBElement(obSettings);
                     element.HasCellSet = true; 
                     break;
                 case "pi":
@@ -154,8 +154,8 @@ namespace TORRORIX.Base.CELL.Components
                         num++;
                         key = "PI-" + num + "-" + strValue;
                     }
-                    string[] strTemp2 = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
-                    element = new PIElement(strTemp2);
+                    string[] piSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    element = new PIElement(piSettings);
                     break;
                 case "dt":
 
@@ -168,8 +168,8 @@ namespace TORRORIX.Base.CELL.Components
                         num++;
                         key = "DT-" + num + "-" + strValue;
                     }
-                    string[] strTemp3 = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
-                    element = new DTElement(strTemp3);
+                    string[] dtSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    element = new DTElement(dtSettings);
                     break;
 
             }

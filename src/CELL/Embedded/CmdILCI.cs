@@ -98,10 +98,10 @@ namespace TORRORIX.Base.CELL.Embedded
             {
                 string value = this.Parameters[0];
                 // Substring throws when parameter 0 is shorter than two characters.
-                string ty = value.Substring(0, 2);
+                string typePrefix = value.Substring(0, 2);
                 // Any prefix other than "ZK", in any case, is treated as "YB".
                 m_ItemType = "YB";
-                if (ty.ToUpper() == "ZK")
+                if (typePrefix.ToUpper() == "ZK")
                 {
                     m_ItemType = "ZK";
                 }

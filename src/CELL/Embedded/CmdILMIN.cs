@@ -29,10 +29,10 @@ namespace TORRORIX.Base.CELL.Embedded
             AllowExecType = CommandExecType.ReCalculate;
             if (Parameters.Count >= 1)
             {
-                string p_1 = Parameters[0];
+                string samplingModes = Parameters[0];
                 // Only exactly two '|' pieces set the secondary mode. Three or more pieces leave
                 // it unset and HasMoreSamplingMode false.
-                string[] strs = p_1.Split('|');
+                string[] strs = samplingModes.Split('|');
                 string value1 = strs[0];
                 // '%' is tested before ':', so a value holding both becomes percentage mode. Trim
                 // removes only leading and trailing '%' signs.
