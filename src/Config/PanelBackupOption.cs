@@ -30,7 +30,7 @@ namespace TORRORIX.Base.Config
             txtBackupPath.Text = OptionService.ApplicationConfigurations.BackupPath;
             // Capped at 10000, the control's Maximum, because NumericUpDown throws on a Value
             // above Maximum. Negative counts are already raised to 0 at load.
-            numCount.Value = Math.Min(OptionService.ApplicationConfigurations.BackupCountLimit,10000);
+            numCount.Value = Math.Min(OptionService.ApplicationConfigurations.BackupCountLimit,numCount.Maximum);
 
             // The backup settings group is enabled only while automatic backup is on.
             gbxBackup.Enabled = chkAutoBackup.Checked;

@@ -46,7 +46,7 @@ namespace TORRORIX.Base.StatusBar
 			string sStatus;
 			// GetKeyState returns 0 only when the key's toggle bit and down bit are both clear;
 			// any nonzero value counts as on.
-			if ( 0 == GetKeyState( 0x14 ) )
+			if ( 0 == GetKeyState( (int)Keys.CapsLock ) )
                 sStatus = "小写";
 			else
                 sStatus = "大写";
@@ -55,7 +55,7 @@ namespace TORRORIX.Base.StatusBar
 			
 			// Same test as for Caps Lock, here for Insert: a zero result shows one label and any
 			// other value shows the other.
-			if ( 0 == GetKeyState( 0x2D ) )
+			if ( 0 == GetKeyState( (int)Keys.Insert ) )
                 sStatus = "插入";
 			else
                 sStatus = "改写";

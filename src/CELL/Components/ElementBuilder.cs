@@ -129,7 +129,7 @@ namespace TORRORIX.Base.CELL.Components
                     }
                     // Layout is name, row, column, sheet, mask 010 and an empty privilege name.
                     // The row comes before the column.
-                    string[] oaSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    string[] oaSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), CellProperty.PROP_WRITABLE_SELECT_EDITABLE, "" };
                     element = new OAElement(oaSettings);
                     // OA and OB are marked as using a cell set, but PI and DT are not.
                     element.HasCellSet = true;     //设置属性
@@ -141,7 +141,7 @@ namespace TORRORIX.Base.CELL.Components
                         num++;
                         key = "OB-" + num;
                     }
-                    string[] obSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    string[] obSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), CellProperty.PROP_WRITABLE_SELECT_EDITABLE, "" };
                     element = new OBElement(obSettings);
                     element.HasCellSet = true; 
                     break;
@@ -154,7 +154,7 @@ namespace TORRORIX.Base.CELL.Components
                         num++;
                         key = "PI-" + num + "-" + strValue;
                     }
-                    string[] piSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    string[] piSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), CellProperty.PROP_WRITABLE_SELECT_EDITABLE, "" };
                     element = new PIElement(piSettings);
                     break;
                 case "dt":
@@ -168,7 +168,7 @@ namespace TORRORIX.Base.CELL.Components
                         num++;
                         key = "DT-" + num + "-" + strValue;
                     }
-                    string[] dtSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), "010", "" };
+                    string[] dtSettings = new string[] { key, row.ToString(), col.ToString(), sheet.ToString(), CellProperty.PROP_WRITABLE_SELECT_EDITABLE, "" };
                     element = new DTElement(dtSettings);
                     break;
 
