@@ -15,8 +15,6 @@ namespace TORRORIX.Base.Cursor
         // 设置为忙的黑白码
         public static void Busy()
         {
-            MemoryStream memStream = new MemoryStream(Resources.Busy);
-
             // The cursor bytes go to a temp file because LoadCursorFromFile accepts only a path.
             // The path is kept so that Default can delete the file.
             cursorFile = Path.GetTempFileName();

@@ -90,20 +90,17 @@ namespace TORRORIX.Base.Utilities
         private static string GetDate9(DateTime dateTime)
         {
             // Every part is spelled digit by digit, e.g. 2006-12-08 gives 二零零六年一二月八日.
-            string reStr = GetChineseNum(dateTime.Year) + "年" + GetChineseNum(dateTime.Month) + "月" + GetChineseNum(dateTime.Day) + "日";
-            return reStr;
+            return GetChineseNum(dateTime.Year) + "年" + GetChineseNum(dateTime.Month) + "月" + GetChineseNum(dateTime.Day) + "日";
         }
 
         private static string GetDate10(DateTime dateTime)
         {
-            string reStr = GetChineseNum(dateTime.Year) + "年" + GetChineseNum(dateTime.Month) + "月";
-            return reStr;
+            return GetChineseNum(dateTime.Year) + "年" + GetChineseNum(dateTime.Month) + "月";
         }
 
         private static string GetDate11(DateTime dateTime)
         {
-            string reStr = GetChineseNum(dateTime.Month) + "月" + GetChineseNum(dateTime.Day) + "日";
-            return reStr;
+            return GetChineseNum(dateTime.Month) + "月" + GetChineseNum(dateTime.Day) + "日";
         }
 
         private static string GetWeek(DayOfWeek week)
