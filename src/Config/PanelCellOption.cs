@@ -69,7 +69,7 @@ namespace TORRORIX.Base.Config
             // 
             this.ShowSideLabel.AutoSize = true;
             this.ShowSideLabel.Location = new System.Drawing.Point(12, 34);
-            this.ShowSideLabel.Name = "Statusbar";
+            this.ShowSideLabel.Name = "SideLabel";
             this.ShowSideLabel.Size = new System.Drawing.Size(102, 16);
             this.ShowSideLabel.TabIndex = 0;
             this.ShowSideLabel.Text = "显示行号(&L)";
