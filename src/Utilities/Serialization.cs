@@ -13,6 +13,11 @@ namespace TORRORIX.Base.Utilities
     public static class Serialization
     {
         /// <summary>
+        /// The one encoding the XML is written, declared and read back in.
+        /// </summary>
+        private static readonly Encoding XmlEncoding = Encoding.GetEncoding("gb2312");
+
+        /// <summary>
         /// (一)将系统对象序列化成 XML 字符串
         /// </summary>
         /// <typeparam name="T">序列类型</typeparam>
@@ -25,7 +30,7 @@ namespace TORRORIX.Base.Utilities
 
             // The bytes are written as gb2312 and read back below with gb2312, whatever the system
             // code page is.
-            XmlTextWriter xmlWriter = new XmlTextWriter(stream, Encoding.GetEncoding("gb2312"));
+            XmlTextWriter xmlWriter = new XmlTextWriter(stream, XmlEncoding);
 
             // A single empty namespace entry stops the xmlns:xsi and xmlns:xsd attributes from
             // being written on the root element.
@@ -33,7 +38,7 @@ namespace TORRORIX.Base.Utilities
 
             xs.Serialize(xmlWriter, obj, new XmlSerializerNamespaces(nsList)); //去掉命名空间
 
-            string stringData = Encoding.GetEncoding("gb2312").GetString(stream.GetBuffer());
+            string stringData = XmlEncoding.GetString(stream.GetBuffer());
             stream.Dispose();
 
             // GetBuffer returns the whole backing array, with unused bytes after the data, so the
@@ -53,7 +58,7 @@ namespace TORRORIX.Base.Utilities
 
             XmlSerializer xs = new XmlSerializer(typeof(T));
             // Encoded as gb2312, the encoding that SerializeToXmlString declares.
-            MemoryStream stream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(xmlData));
+            MemoryStream stream = new MemoryStream(XmlEncoding.GetBytes(xmlData));
             XmlReaderSettings readerSettings = new XmlReaderSettings();
             // DTDs are refused and no resolver is set, so external entities are never fetched
             // while reading.
